@@ -7,6 +7,7 @@ using Zalvotia.Ics.MixingPlant.Records.Dtos;
 
 namespace Zalvotia.Ics.MixingPlant.Tests
 {
+    [Collection("Record service")]
     public class AppServiceTests : IClassFixture<RecordServiceFixture>
     {
         private const string Refusal = "The request body holds no record.";
@@ -69,12 +70,30 @@ namespace Zalvotia.Ics.MixingPlant.Tests
             };
         }
 
-        private class PlainClient : BaseAppService
+        internal class PlainClient : BaseAppService
         {
             public string Send(string url, object input)
             {
                 return Post(url, input);
             }
+        }
+    }
+
+    /// <summary>
+    /// Runs in the record service's collection without its fixture, so before the stand-in starts
+    /// or after it stops, when nothing listens on its port.
+    /// </summary>
+    [Collection("Record service")]
+    public class UnreachableServiceTests
+    {
+        [Fact]
+        public void PlainPostThrowsWhenNoResponseArrives()
+        {
+            var client = new AppServiceTests.PlainClient();
+
+            var failure = Assert.Throws<Exception>(() => client.Send("/api/mixing-plant/mix-piece", null));
+
+            Assert.NotNull(failure.InnerException);
         }
     }
 }

@@ -14,7 +14,8 @@ namespace Zalvotia.Ics.MixingPlant.HttpClient.ClientFx
 
         /// <summary>
         /// Returns the response body whatever the status code, so callers must inspect it
-        /// themselves.
+        /// themselves. Throws when no response arrives, with the transport error as the inner
+        /// exception.
         /// </summary>
         protected virtual string Post(string url, object input)
         {
@@ -24,6 +25,11 @@ namespace Zalvotia.Ics.MixingPlant.HttpClient.ClientFx
             request.AddHeader("Content-Type", "application/json");
             request.AddParameter("application/json", JsonConvert.SerializeObject(input), ParameterType.RequestBody);
             var response = client.Execute(request);
+            if (response.ResponseStatus != ResponseStatus.Completed)
+            {
+                throw new Exception(response.ErrorMessage, response.ErrorException);
+            }
+
             return response.Content;
         }
 
