@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Newtonsoft.Json;
 using RestSharp;
 
@@ -20,7 +21,7 @@ namespace Zalvotia.Ics.MixingPlant.HttpClient.ClientFx
         protected virtual string Post(string url, object input)
         {
             var client = new RestClient(BaseUrl + url);
-            client.Timeout = -1;
+            client.Timeout = Timeout.Infinite;
             var request = new RestRequest(Method.POST);
             request.AddHeader("Content-Type", "application/json");
             request.AddParameter("application/json", JsonConvert.SerializeObject(input), ParameterType.RequestBody);
@@ -40,7 +41,7 @@ namespace Zalvotia.Ics.MixingPlant.HttpClient.ClientFx
         protected virtual TResult Post<TResult>(string url, object input) where TResult : new()
         {
             var client = new RestClient(BaseUrl + url);
-            client.Timeout = -1;
+            client.Timeout = Timeout.Infinite;
             var request = new RestRequest(Method.POST);
             request.AddHeader("Content-Type", "application/json");
             request.AddParameter("application/json", JsonConvert.SerializeObject(input), ParameterType.RequestBody);
